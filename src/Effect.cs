@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Effect : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		// Ping-pong loop between the starting x scale and 0.98, so the object gently pulses on x.
+		iTween.ScaleTo(gameObject, iTween.Hash("x", (.98), "loopType", iTween.LoopType.pingPong, "speed", (.1f), "easeType", iTween.EaseType.linear));
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using System.Collections;
+
+public class IndicatorEffect : MonoBehaviour {
+	public float xAxis;
+	public float yAxis;
+	public float time;
+	// Use this for initialization
+	void Start () 
+	{
+		StartCoroutine(toandfro());
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	IEnumerator toandfro()
+	{
+
+		// The short wait lets the position settle before it is read as the base of the loop.
+		yield return new WaitForSeconds(0.1f);
+
+		// The loop moves between the start position and start plus xAxis and yAxis, taking time
+		// seconds for each direction.
+		iTween.MoveTo(gameObject, iTween.Hash("x", (gameObject.transform.position.x + xAxis), "y", (gameObject.transform.position.y + yAxis), "time", (time), "easeType", iTween.EaseType.linear, "loopType", iTween.LoopType.pingPong));
+	}
+}
