@@ -257,7 +257,7 @@ public class Drag123 : MonoBehaviour {
 						if (vector3.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y ) {
 
 							iTween.Stop (GameObject.Find ("pan"));
-							Destroy (GameObject.Find ("pan").GetComponent<Drag> ());
+							Destroy (GameObject.Find ("pan").GetComponent<Drag123> ());
 
 							// Fixed local position where the pan rests once it is placed. The
 							// tween is stopped first so it cannot move the pan off this spot
@@ -281,7 +281,7 @@ public class Drag123 : MonoBehaviour {
 						if (vector3.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y ) {
 
 							iTween.Stop (GameObject.Find ("pan"));
-							Destroy (GameObject.Find ("pan").GetComponent<Drag> ());
+							Destroy (GameObject.Find ("pan").GetComponent<Drag123> ());
 
 							GameObject.Find ("pan").transform.localPosition = new Vector3 (-3.137122f, -2.073027f, 0);
 							GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 0);
@@ -314,7 +314,7 @@ public class Drag123 : MonoBehaviour {
 							if (vector5.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y ) {
 								
 								iTween.Stop (GameObject.Find ("Smallcircle1"));
-								Destroy (GameObject.Find ("Smallcircle1").GetComponent<Drag> ());
+								Destroy (GameObject.Find ("Smallcircle1").GetComponent<Drag123> ());
 							} 
 						}
 					}
@@ -328,7 +328,7 @@ public class Drag123 : MonoBehaviour {
 						if (vector5.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y ) {
 							if (vector5.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y ) {									
 								iTween.Stop (GameObject.Find ("Smallcircle2"));
-								Destroy (GameObject.Find ("Smallcircle2").GetComponent<Drag> ());
+								Destroy (GameObject.Find ("Smallcircle2").GetComponent<Drag123> ());
 							} 
 						}
 					}
