@@ -232,9 +232,8 @@ public class iTween : MonoBehaviour
 				return;
 			Begin();
 		}
-		else
-			progress += Time.deltaTime / duration;
-		if (progress < 1)
+		progress += Time.deltaTime / duration;
+		if (progress < 1 - 1e-4f)
 		{
 			Set(Value(progress));
 			return;
