@@ -95,7 +95,7 @@ namespace UnityEngine
 
 		internal bool Contains2D(Vector3 p)
 		{
-			return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y;
+			return p.x > min.x && p.x < max.x && p.y > min.y && p.y < max.y;
 		}
 	}
 }
