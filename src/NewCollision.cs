@@ -12,8 +12,9 @@ public class NewCollision : MonoBehaviour
     void Start()
     {
     
-           // Reset on scene start so the three-hit check in hellow1 counts only this round.
-           GameManager.Instance.counter = 0;
+           // Reset on scene start so the three-hit check in hellow1 counts only this round. Not
+           // counter: every DDrag that hellow1 adds back clears that in its Start.
+           GameManager.Instance.new1counter = 0;
     }
 
     // Update is called once per frame
@@ -35,12 +36,12 @@ public class NewCollision : MonoBehaviour
 
             // Counted before anything else; hellow1 reads this after the tween ends, so the third
             // hit locks the tool.
-            GameManager.Instance.counter++;
+            GameManager.Instance.new1counter++;
             // Stops any running tween on tool1 so the snap and MoveTo below are not overridden by
             // an older tween.
             Destroy(GameObject.Find("tool1").GetComponent<iTween>());
-            // Disabling the zone's collider makes each zone count at most once, keeping counter at
-            // three or below.
+            // Disabling the zone's collider makes each zone count at most once, keeping new1counter
+            // at three or below.
             other.gameObject.GetComponent<BoxCollider2D>().enabled = false;
             // Dragging is removed while the tool animates; hellow1 adds it back.
             Destroy(GameObject.Find("tool1").GetComponent<DDrag>());
@@ -68,7 +69,7 @@ public class NewCollision : MonoBehaviour
         {
 
 
-            GameManager.Instance.counter++;
+            GameManager.Instance.new1counter++;
             Destroy(GameObject.Find("tool1").GetComponent<iTween>());
             other.gameObject.GetComponent<BoxCollider2D>().enabled = false;
 
@@ -93,7 +94,7 @@ public class NewCollision : MonoBehaviour
         {
 
 
-            GameManager.Instance.counter++;
+            GameManager.Instance.new1counter++;
             Destroy(GameObject.Find("tool1").GetComponent<iTween>());
 
             Destroy(GameObject.Find("tool1").GetComponent<ScaleBtnEffect12>());
@@ -126,7 +127,7 @@ public class NewCollision : MonoBehaviour
         GameObject.Find("tool1").AddComponent<ScaleBtnEffect12>();
         // After the third hit the drag, collider, pulse and tween are all removed, so the tool
         // stays locked where it ends up.
-        if (GameManager.Instance.counter == 3)
+        if (GameManager.Instance.new1counter == 3)
         {
 
             Destroy(GameObject.Find("tool1").GetComponent<DDrag>());
