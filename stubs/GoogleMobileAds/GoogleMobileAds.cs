@@ -21,10 +21,7 @@ namespace GoogleMobileAds.Api
 
 	public enum AdPosition { Top, Bottom }
 
-	public class AdFailedToLoadEventArgs : EventArgs
-	{
-		public string Message;
-	}
+	public class AdFailedToLoadEventArgs : EventArgs { }
 
 	public class BannerView
 	{
@@ -70,7 +67,7 @@ namespace GoogleMobileAds.Api
 			{
 				failNextLoad = false;
 				if (AdFailedToLoad != null)
-					AdFailedToLoad(this, new AdFailedToLoadEventArgs { Message = "No fill" });
+					AdFailedToLoad(this, new AdFailedToLoadEventArgs());
 			}
 			else if (AdLoaded != null)
 				AdLoaded(this, EventArgs.Empty);
