@@ -89,13 +89,7 @@ namespace UnityEngine
 
 		internal static void Reset()
 		{
-			foreach (GameObject go in objects.ToArray())
-				DestroyNow(go);
-			objects.Clear();
-			destroys.Clear();
-			invokes.Clear();
-			routines.Clear();
-			touching.Clear();
+			ClearScene();
 			keysPressed.Clear();
 			keysDown.Clear();
 			openedURLs.Clear();
@@ -103,8 +97,7 @@ namespace UnityEngine
 			time = 0;
 			frameCount = 0;
 			pressAt = null;
-			release = held = false;
-			pressed = null;
+			release = false;
 			levelToLoad = null;
 			levelNameToLoad = null;
 			Input.mousePosition = Vector3.zero;
@@ -239,15 +232,11 @@ namespace UnityEngine
 			GameObject copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name);
 			copy.tag = source.tag;
 			copy.active = source.active;
+			if (parent != null)
+				copy.transform.parent = parent;
 			copy.transform.localPosition = source.transform.localPosition;
 			copy.transform.localRotation = source.transform.localRotation;
 			copy.transform.localScale = source.transform.localScale;
-			if (parent != null)
-			{
-				copy.transform.parent = parent;
-				copy.transform.localPosition = source.transform.localPosition;
-				copy.transform.localScale = source.transform.localScale;
-			}
 			foreach (Component c in source.components)
 			{
 				if (c is Transform || c.destroyed)
@@ -370,10 +359,11 @@ namespace UnityEngine
 			LoadLevel();
 		}
 
-		static void LoadLevel()
+		/// <summary>
+		/// Destroys every object with what runs on it: invokes, coroutines, the held pointer.
+		/// </summary>
+		static void ClearScene()
 		{
-			if (levelToLoad == null && levelNameToLoad == null)
-				return;
 			foreach (GameObject go in objects.ToArray())
 				DestroyNow(go);
 			destroys.Clear();
@@ -382,6 +372,13 @@ namespace UnityEngine
 			touching.Clear();
 			pressed = null;
 			held = false;
+		}
+
+		static void LoadLevel()
+		{
+			if (levelToLoad == null && levelNameToLoad == null)
+				return;
+			ClearScene();
 			if (levelToLoad != null)
 			{
 				Application.loadedLevel = levelToLoad.Value;
