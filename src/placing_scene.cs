@@ -790,8 +790,8 @@ public class placing_scene : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Which meat piece is right depends on the order size. beef is right for size 1, beef1 for
-	/// size 2 and beef2 for size 3. egg is wrong for every size.
+	/// Which meat piece is right depends on the order size. beef is right for every size, beef1
+	/// for sizes 2 and 3 and beef2 for size 3. egg is wrong for every size.
 	/// </summary>
 	void action4()
 	{
@@ -805,23 +805,13 @@ public class placing_scene : MonoBehaviour {
 			GameObject.Find ("chicken1").GetComponent<tk2dButton>().enabled = true;
 			
 			GameObject.Find ("dressound1").GetComponent<AudioSource>().Play();
-			// Test3 is raised even for sizes 2 and 3, where this piece also shows the cross. Those
-			// sizes can still tick Test3 through this piece.
 			GameManager.Instance.Test3 =true;
 			
-			if(GameManager.Instance.i_selectedChar==1)
+			if(GameManager.Instance.i_selectedChar==1 || GameManager.Instance.i_selectedChar==2 || GameManager.Instance.i_selectedChar==3)
 			{
 				GameObject.Find("tick3").transform.localScale= new Vector2 (1f,1f);
 			}
 			GameManager.Instance.check13=false;
-			
-			// For sizes 2 and 3 this piece still lands and raises Test3, but it shows the cross
-			// and resets the stack. In that case the cheer from dressound1 above plays as well.
-			if(GameManager.Instance.i_selectedChar==2 || GameManager.Instance.i_selectedChar==3)
-			{
-				GameObject.Find("wrong").transform.localScale= new Vector2(1f,1f);
-				Invoke ("zero12", 0.45f);
-			}
 		}
 		
 		if(GameManager.Instance.check14==true)
@@ -854,16 +844,16 @@ public class placing_scene : MonoBehaviour {
 			
 			
 			
-			if(GameManager.Instance.i_selectedChar==2)
+			if(GameManager.Instance.i_selectedChar==2 || GameManager.Instance.i_selectedChar==3)
 			{
 				GameObject.Find ("dressound1").GetComponent<AudioSource>().Play();
 				GameObject.Find("tick4").transform.localScale= new Vector2 (1f,1f);
 			}
-			// Test4 is raised for any size, but only size 2's finish check reads it.
+			// Test4 is raised for any size, but only the finish checks of sizes 2 and 3 read it.
 			GameManager.Instance.Test4 =true;
 			
 			GameManager.Instance.check15=false;
-			if(GameManager.Instance.i_selectedChar==1 || GameManager.Instance.i_selectedChar==3)
+			if(GameManager.Instance.i_selectedChar==1)
 			{
 				GameObject.Find("wrong").transform.localScale= new Vector2(1f,1f);
 				GameObject.Find ("dressound2").GetComponent<AudioSource>().Play();

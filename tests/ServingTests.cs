@@ -191,20 +191,30 @@ public class ServingTests
 	}
 
 	[Theory]
-	[InlineData(2, "green1 butter1 chicken3 chicken1", "tick4")]
-	[InlineData(3, "green1 butter1 chicken3 chicken4 chicken1", "tick5")]
-	public void EachOrderSizeNeedsItsOwnSteps(int size, string picks, string tick)
+	[InlineData(2, "green1 butter1 chicken1 chicken3")]
+	[InlineData(3, "green1 butter1 chicken1 chicken3 chicken4")]
+	public void EachOrderSizeTicksOnlyItsRightPieces(int size, string picks)
 	{
 		placing_scene p = Assembly(size);
+		Pick("chicken2");
+		Assert.Equal(1f, Scale("wrong"));
+		Host.Run(0.5f);
+		Assert.Equal(0f, Scale("eggs"));
+		Assert.Equal(size == 3 ? 1f : 0f, Scale("beefs2"));
+		Host.Run(1.3f);
 		string[] steps = picks.Split(' ');
-		foreach (string step in steps)
+		for (int i = 0; i < steps.Length; i++)
 		{
 			Assert.False(p.nextbtn.activeSelf);
-			Pick(step);
+			Pick(steps[i]);
+			Assert.Equal(1f, Scale("tick" + (i + 1)));
+			Assert.Equal(0f, Scale("wrong"));
 		}
-		Assert.Equal(1f, Scale(tick));
 		Host.Run(1.2f);
+		Assert.Equal(1f, GameObject.Find("upburger").transform.position.y, 3);
 		Assert.True(p.nextbtn.activeSelf);
+		Play.Click(p.nextbtn);
+		Assert.Equal(8, Application.loadedLevel);
 	}
 
 	[Fact]
