@@ -22,7 +22,7 @@ public class ToAndFro : MonoBehaviour {
 	}
 
     /// <summary>
-    /// Each pass waits 0.1s, moves out, flips, moves back, then starts a new coroutine.
+    /// Each pass waits 0.1s, moves out, flips, moves back, flips again, then starts a new coroutine.
     /// </summary>
     IEnumerator toandfro()
     {
@@ -36,6 +36,7 @@ public class ToAndFro : MonoBehaviour {
         iTween.MoveTo(gameObject, iTween.Hash("x", gameObject.transform.position.x - xAxis, "y",
               gameObject.transform.position.y - yAxis, "time", time,"easeType",iTween.EaseType.linear));
         yield return new WaitForSeconds(time);
+        gameObject.GetComponent<tk2dSprite>().FlipX = !gameObject.GetComponent<tk2dSprite>().FlipX;
         // A fresh coroutine is started each cycle instead of looping in place.
         StartCoroutine(toandfro());
        

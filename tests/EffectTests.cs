@@ -51,10 +51,10 @@ public class EffectTests
 	static float Mathf(float degrees) { return degrees > 180 ? degrees - 360 : degrees; }
 
 	[Fact]
-	public void PingPongReturnsToItsStart()
+	public void PingPongReturnsToItsStartWithoutPassingIt()
 	{
 		Play.NewRun();
-		GameObject arrow = Effect(typeof(BackArrowEffect));
+		GameObject arrow = Effect(typeof(DownArrowEffect));
 		GameObject button = Effect(typeof(ButtonEffect));
 		Host.Frame();
 		Host.Run(14 * Host.FrameTime);
@@ -63,10 +63,16 @@ public class EffectTests
 		Assert.Equal(5f, button.transform.localRotation.eulerAngles.z, 3);
 
 		Host.Run(2 * Host.FrameTime);
-		Assert.Equal(0.5f, arrow.transform.position.x);
-		Host.Run(0.5f);
-		Assert.Equal(1f, arrow.transform.position.x);
+		Assert.Equal(0.5f, arrow.transform.position.y);
+		float highest = 0;
+		for (int frame = 0; frame < 30; frame++)
+		{
+			Host.Frame();
+			highest = Math.Max(highest, arrow.transform.position.y);
+		}
+		Assert.Equal(1f, highest, 4);
 		Assert.Equal(1f, arrow.transform.position.y);
+		Assert.Equal(1f, arrow.transform.position.x);
 	}
 
 	[Fact]
@@ -102,8 +108,11 @@ public class EffectTests
 		Assert.InRange(walker.transform.position.x, 1.95f, 2f);
 		Host.Run(1.04f);
 		Assert.Equal(1f, walker.transform.position.x, 3);
-		Host.Run(1.1f);
+		Host.Run(0.55f);
 		Assert.False(sprite.FlipX);
+		Assert.Equal(1.5f, walker.transform.position.x, 1);
+		Host.Run(1f);
+		Assert.True(sprite.FlipX);
 	}
 
 	[Fact]

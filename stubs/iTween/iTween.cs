@@ -12,7 +12,7 @@ public class iTween : MonoBehaviour
 
 	[NonSerialized] Hashtable args;
 	[NonSerialized] string method;
-	[NonSerialized] bool running;
+	[NonSerialized] bool running, back;
 	[NonSerialized] float waited, progress, duration;
 	[NonSerialized] Vector3 from, to, amount;
 	[NonSerialized] Vector3[] path;
@@ -233,24 +233,19 @@ public class iTween : MonoBehaviour
 			Begin();
 		}
 		progress += Time.deltaTime / duration;
+		// A pingPong's way back is its way out played in reverse, ease included.
 		if (progress < 1 - 1e-4f)
 		{
-			Set(Value(progress));
+			Set(Value(back ? 1 - progress : progress));
 			return;
 		}
-		Set(to);
-		if (loop == LoopType.pingPong && path != null)
-			Array.Reverse(path);
+		Set(back ? from : to);
 		if (loop == LoopType.pingPong && method != "punch" && method != "shake")
-		{
-			Vector3 back = from;
-			from = to;
-			to = back;
-		}
+			back = !back;
 		if (loop != LoopType.none)
 		{
 			progress = 0;
-			Set(from);
+			Set(back ? to : from);
 			return;
 		}
 		string oncomplete = args["oncomplete"] as string;
