@@ -16,14 +16,14 @@ public class CaptureScrn : MonoBehaviour {
 		{
 			if(instance == null)
 			{
-				instance = new CaptureScrn();	
+				instance = new GameObject("CaptureScrn").AddComponent<CaptureScrn>();	
 			}
 			return instance;
 		}
 	}
 		// Use this for initialization
-	void Start () {
-				// Looked up by name once, so a "buttons" object must exist when the scene starts.
+	void Awake () {
+				// Looked up by name once, so a "buttons" object must exist when this is made.
 				BtnHome = GameObject.Find ("buttons");
 		
 

@@ -181,5 +181,8 @@ public class MenuTests
 		Assert.False(buttons.activeSelf);
 		capture.enableButtons();
 		Assert.True(buttons.activeSelf);
+
+		CaptureScrn.Instance.CaptureButtonUp();
+		Assert.False(buttons.activeSelf);
 	}
 }
