@@ -608,9 +608,8 @@ public class DDrag : MonoBehaviour
 				GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
 		}
-		// Shares tool names with scene 42's press handling but runs only in scene 4; there, names
-		// such as "bowls" and "tool1" can both hit branches.
-		if (Application.loadedLevel == 4)
+		// Undoes scene 42's press handling for the same tools.
+		if (Application.loadedLevel == 42)
 		{
 			if (base.gameObject.transform.name == "tool1")
 			{

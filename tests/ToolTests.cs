@@ -87,6 +87,28 @@ public class ToolTests
 		Assert.Equal(0f, Alpha(GameObject.Find("Arrow").GetComponent<tk2dSprite>()));
 	}
 
+	[Fact]
+	public void WashToolsHideTheirHintsAndPulseAgainOnRelease()
+	{
+		KitchenTests.AtLevel(42);
+		foreach (string name in new[] { "Arrow", "indication", "indication1", "indication2", "circle7", "circle8", "tray1" })
+			Play.Sprite(name);
+		Play.Add<AudioSource>("pickingsound");
+		GameObject tool1 = Play.Sprite("tool1", -4, 0).gameObject;
+		tool1.AddComponent<DDrag>();
+		GameObject tool5 = Play.Sprite("tool5", 4, 0).gameObject;
+		tool5.AddComponent<DDrag>();
+		tool5.AddComponent<ScaleBtnEffect12>();
+		Host.Frame();
+
+		Play.Click(tool1);
+		Assert.Equal(1f, Alpha(GameObject.Find("Arrow").GetComponent<tk2dSprite>()));
+		Assert.Equal(0f, Alpha(GameObject.Find("indication").GetComponent<tk2dSprite>()));
+		Play.Click(tool5);
+		Assert.NotNull(tool5.GetComponent<ScaleBtnEffect12>());
+		Assert.Equal(0f, Alpha(GameObject.Find("circle7").GetComponent<tk2dSprite>()));
+	}
+
 	static DragAlphaINCMulti Reveal(out Receiver receiver)
 	{
 		KitchenTests.AtLevel(5);
