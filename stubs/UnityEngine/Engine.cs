@@ -459,7 +459,7 @@ namespace UnityEngine
 				if (pressed != null)
 					Send(pressed, "OnMouseDown", null);
 			}
-			else if (held && pressed)
+			else if (held && pressed && !release)
 				Send(pressed, "OnMouseDrag", null);
 			if (release)
 			{
