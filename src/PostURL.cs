@@ -56,11 +56,12 @@ public class PostURL : MonoBehaviour
           
 
 
-            JSONNode N = JSON.Parse(www.data);
+            JSONNode N = null;
+            try { N = JSON.Parse(www.data); } catch (System.Exception) { }
 
             Debug.Log("WWW Ok!: " + N);
 
-            JSONNode full = N["full"];
+            JSONNode full = N == null ? null : N["full"];
 
             DynamicInterstitialId = full;
             Debug.Log("Yshoooo " + DynamicInterstitialId);

@@ -96,11 +96,13 @@ public class AdTests
 		Assert.Equal(new[] { "ca-app-served" }, InterstitialAd.shown);
 	}
 
-	[Fact]
-	public void UnreachableAdsServerKeepsTheLocalIdAndStillLoads()
+	[Theory]
+	[InlineData(null)]
+	[InlineData("")]
+	public void UnreachableOrEmptyAdsServerKeepsTheLocalIdAndStillLoads(string body)
 	{
 		Play.NewRun();
-		using (new AdsServer(null))
+		using (new AdsServer(body))
 		{
 			Play.Add<PostURL>("Post");
 			RunUntilLoaded("MainMenuScene");
