@@ -142,7 +142,7 @@ public class billing_scene : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter2D(Collider2D other) 
 	{	
-		if(other.gameObject.tag == "note")
+		if(other.gameObject.tag == "note" && other.gameObject.GetComponent<DDrag>() != null)
 			{	
 			
 				Destroy(other.gameObject.GetComponent<ScaleBtnEffect12>());	

@@ -370,6 +370,17 @@ public class ServingTests
 	{
 		Checkout(customer, bag);
 		Assert.Equal(deco, Play.SpriteName(GameObject.Find("deco")));
+		// Just inside the tray's right edge, the tween's back-easing takes the note out and in again.
+		Host.Press(GameObject.Find("note1").transform.position);
+		Host.Frame();
+		Host.Move(new Vector2(1.6f, -0.5f));
+		Host.Frame();
+		Host.Move(new Vector2(0.95f, -0.5f));
+		Host.Frame();
+		Host.Frame();
+		Host.Release();
+		Host.Run(1f);
+		Assert.Equal(1, GameManager.Instance.counter);
 		Pay(customer - 1);
 		Assert.Equal("", GameObject.Find("text").GetComponent<tk2dTextMesh>().text);
 		Pay(customer);
