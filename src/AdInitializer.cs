@@ -49,10 +49,10 @@ public class AdInitializer : MonoBehaviour
        
         // Every call builds a new interstitial and replaces the static field, so these handlers
         // apply only to this instance.
-        interstitial = new InterstitialAd(AId);
+        InterstitialAd ad = interstitial = new InterstitialAd(AId);
         interstitial.AdClosed += (sender, args) => {
 
-            interstitial.Destroy();
+            ad.Destroy();
             
         };
 
@@ -61,13 +61,14 @@ public class AdInitializer : MonoBehaviour
         interstitial.AdLoaded += (sender, args) =>
         {
 
-            interstitial.Show();
+            ad.Show();
         };
 
           // If AdMob has no fill, a Chartboost interstitial is tried so the ad slot is not left
           // empty.
           interstitial.AdFailedToLoad += (sender, args) => {
 
+            ad.Destroy();
             ShowChartboost();
             
         };
@@ -81,7 +82,7 @@ public class AdInitializer : MonoBehaviour
     /// <summary>
     /// Re-caches after a dismiss or click so the next ShowChartboost finds an ad ready.
     /// </summary>
-    private void CacheChartboost(ChartboostSDK.CBLocation location)
+    private static void CacheChartboost(ChartboostSDK.CBLocation location)
     {
         UnityEngine.Debug.Log("I am Caching Chartboost");
         ChartboostSDK.Chartboost.cacheInterstitial(location);
@@ -102,7 +103,9 @@ public class AdInitializer : MonoBehaviour
         // Chartboosts initializations
         ChartboostSDK.Chartboost.cacheInPlay(ChartboostSDK.CBLocation.Default);
         ChartboostSDK.Chartboost.cacheInterstitial(ChartboostSDK.CBLocation.Default);
+        ChartboostSDK.Chartboost.didDismissInterstitial -= CacheChartboost;
         ChartboostSDK.Chartboost.didDismissInterstitial += CacheChartboost;
+        ChartboostSDK.Chartboost.didClickInterstitial -= CacheChartboost;
         ChartboostSDK.Chartboost.didClickInterstitial += CacheChartboost;
         
 
@@ -148,6 +151,7 @@ public class AdInitializer : MonoBehaviour
             catch (Exception e)
             {
                 Debug.Log("Error Initializing Ads");
+                initialized = false;
             }
 
 
@@ -366,7 +370,7 @@ public class AdInitializer : MonoBehaviour
         }
         catch (Exception e)
         {
-            Debug.Log("Loging Flurry");
+            Debug.Log("Exception Showing Interstitial");
         }
 
     }

@@ -15,7 +15,7 @@ public class DragAlphaINCMulti : MonoBehaviour
 	/// Overwritten on every press with the current local position, so any Inspector value is
 	/// replaced before it is used to snap the tool back on release.
 	/// </summary>
-	public Vector2 setPosOnUP;
+	public Vector3 setPosOnUP;
 	public tk2dSprite spr1;
 	public tk2dSprite spr2;
 	public tk2dSprite spr3;

@@ -91,6 +91,7 @@ public class burgerscene : MonoBehaviour {
 
 	void knifeaction()
 	{
+		GameObject.Find("knife").GetComponent<tk2dButton>().enabled = false;
 		Destroy(GameObject.Find("knife").GetComponent<ScaleBtnEffect12>());
 		Destroy(GameObject.Find("knife").GetComponent<iTween>());
 		GameObject.Find("knife").transform.localScale = new Vector2(1,1);
