@@ -50,10 +50,9 @@ public class DDrag : MonoBehaviour
 	/// </summary>
 	private void dragdisable()
 	{
-		GameObject[] array = insect;
-		foreach (GameObject gameObject in array)
+		foreach (GameObject item in insect)
 		{
-			gameObject.gameObject.GetComponent<tk2dSprite>().SortingOrder = 21;
+			item.GetComponent<tk2dSprite>().SortingOrder = 21;
 		}
 	}
 
@@ -62,73 +61,72 @@ public class DDrag : MonoBehaviour
 		// The grab offset keeps the point under the finger fixed relative to the object, so it
 		// does not jump to centre on the cursor. With object at (2, 1) and touch at world (1.5,
 		// 0.8), offset is (0.5, 0.2).
-		offset = base.gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		Vector3 vector = Camera.main.ScreenToWorldPoint(position) + offset;
+		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
 		// Static, so all DDrag instances share one stored pickup position; it is overwritten on
 		// every press and read back on release.
-		setPosOnUP = base.gameObject.transform.position;
-        // vector equals the current position here, so this only flattens z to zero for scene 5
-        // items.
+		setPosOnUP = gameObject.transform.position;
+        // curPosition equals the current position here, so this only flattens z to zero for
+        // scene 5 items.
         if (Application.loadedLevel == 5)
 		{
-			base.gameObject.transform.position = new Vector2(vector.x, vector.y);
+			gameObject.transform.position = new Vector2(curPosition.x, curPosition.y);
 		}
 		if (Application.loadedLevel == 4)
 		{
-			if (base.gameObject.transform.name == "bowls")
+			if (gameObject.transform.name == "bowls")
 			{
 				iTween.Stop(GameObject.Find("bowls"));
-				UnityEngine.Object.Destroy(GameObject.Find("bowls").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("bowls").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
-			if (base.gameObject.transform.name == "butter")
+			if (gameObject.transform.name == "butter")
 			{
 				iTween.Stop(GameObject.Find("butter"));
-				UnityEngine.Object.Destroy(GameObject.Find("butter").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("butter").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
-			if (base.gameObject.transform.name == "egg")
+			if (gameObject.transform.name == "egg")
 			{
 				iTween.Stop(GameObject.Find("egg"));
-				UnityEngine.Object.Destroy(GameObject.Find("egg").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("egg").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
-			if (base.gameObject.transform.name == "box")
+			if (gameObject.transform.name == "box")
 			{
 				iTween.Stop(GameObject.Find("box"));
-				UnityEngine.Object.Destroy(GameObject.Find("box").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("box").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
-			if (base.gameObject.transform.name == "bucket")
+			if (gameObject.transform.name == "bucket")
 			{
 				iTween.Stop(GameObject.Find("bucket"));
-				UnityEngine.Object.Destroy(GameObject.Find("bucket").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("bucket").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
 		}
 		if (Application.loadedLevel == 6)
 		{
-			if (base.gameObject.transform.name == "oil")
+			if (gameObject.transform.name == "oil")
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("oil").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("oil").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
-			if (base.gameObject.transform.name == "tool3")
+			if (gameObject.transform.name == "tool3")
 			{
 				GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 				GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 				GameObject.Find("tool3").GetComponent<tk2dSpriteAnimator>().Play();
 				GameObject.Find("scissorsound").GetComponent<AudioSource>().Play();
 			}
-			if (base.gameObject.transform.name == "tool1")
+			if (gameObject.transform.name == "tool1")
 			{
 				GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 				GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
-			if (base.gameObject.transform.name == "tool4")
+			if (gameObject.transform.name == "tool4")
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("tool4").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("tool4").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrows").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 				GameObject.Find("dryparticles").GetComponent<ParticleSystem>().Play();
 			}
@@ -137,7 +135,7 @@ public class DDrag : MonoBehaviour
 		// second delay.
 		if (Application.loadedLevel == 42)
 		{
-			if (base.gameObject.transform.name == "tool1")
+			if (gameObject.transform.name == "tool1")
 			{
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("indication1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
@@ -146,129 +144,128 @@ public class DDrag : MonoBehaviour
 				iTween.MoveTo(GameObject.Find("tray1"), iTween.Hash("x", -1.61f, "y", -1.372696f, "islocal", true, "time", 1f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutBounce));
 				GameObject.Find("pickingsound").GetComponent<AudioSource>().Play();
 			}
-			if (base.gameObject.transform.name == "tool2")
+			if (gameObject.transform.name == "tool2")
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("tool2").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("tool2").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("showerparticles").GetComponent<ParticleSystem>().Play();
 				GameObject.Find("Arrow8").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 				// Destroying an already destroyed component is harmless; the second call has no
 				// further effect.
-				UnityEngine.Object.Destroy(GameObject.Find("tool2").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("tool2").GetComponent<ScaleBtnEffect12>());
 			}
-			if (base.gameObject.transform.name == "tool3")
+			if (gameObject.transform.name == "tool3")
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("tool3").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("tool3").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrows").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
-			if (base.gameObject.transform.name == "tool4")
+			if (gameObject.transform.name == "tool4")
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("tool4").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("tool4").GetComponent<ScaleBtnEffect12>());
 			}
-			if (base.gameObject.transform.name == "tool5")
+			if (gameObject.transform.name == "tool5")
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("tool5").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("tool5").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("circle7").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 				GameObject.Find("circle8").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
 		}
 		if (Application.loadedLevel == 5)
 		{
-			if (base.gameObject.transform.name == "stick")
+			if (gameObject.transform.name == "stick")
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("stick").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("stick").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("stick").GetComponent<tk2dSprite>().scale = new Vector2(1f, 1f);
 				GameObject.Find("Arrows").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 				GameObject.Find("Arrows1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
-			if (base.gameObject.transform.name == "tool2")
+			if (gameObject.transform.name == "tool2")
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("tool2").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("tool2").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-				GameObject.Find("tool2").gameObject.GetComponent<tk2dSprite>().SetSprite(GameObject.Find("tool2").gameObject.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("back_brush"));
+				GameObject.Find("tool2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("tool2").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("back_brush"));
 			}
-			if (base.gameObject.transform.name == "tool3")
+			if (gameObject.transform.name == "tool3")
 			{
 				GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("cicrlce").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
-			if (base.gameObject.transform.name == "tool4")
+			if (gameObject.transform.name == "tool4")
 			{
 				GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("lastarrrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
 		}
-		if (Application.loadedLevel == 9 && base.gameObject.transform.tag == "note")
+		if (Application.loadedLevel == 9 && gameObject.transform.tag == "note")
 		{
 			GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		}
-		if (Application.loadedLevel == 14 && base.gameObject.transform.name == "spoon")
+		if (Application.loadedLevel == 14 && gameObject.transform.name == "spoon")
 		{
 			GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		}
 		// Tag-based branches run in any scene; a grabbed item is raised in sorting order (11 or
 		// 13) so it draws over the rest while dragged.
-		if (base.gameObject.transform.tag == "strawberybox")
+		if (gameObject.transform.tag == "strawberybox")
 		{
 			GameObject.Find("Arrow6").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			base.gameObject.GetComponent<tk2dSprite>().SortingOrder = 11;
+			gameObject.GetComponent<tk2dSprite>().SortingOrder = 11;
 			GameObject.Find("pickingsound").GetComponent<AudioSource>().Play();
 		}
-		if (base.gameObject.transform.tag == "butter")
+		if (gameObject.transform.tag == "butter")
 		{
 			GameObject.Find("Arrow6").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			base.gameObject.GetComponent<tk2dSprite>().SortingOrder = 11;
+			gameObject.GetComponent<tk2dSprite>().SortingOrder = 11;
 			GameObject.Find("pickingsound").GetComponent<AudioSource>().Play();
 		}
-		if (base.gameObject.transform.tag == "oil")
+		if (gameObject.transform.tag == "oil")
 		{
 			GameObject.Find("Arrow6").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			base.gameObject.GetComponent<tk2dSprite>().SortingOrder = 11;
+			gameObject.GetComponent<tk2dSprite>().SortingOrder = 11;
 			GameObject.Find("pickingsound").GetComponent<AudioSource>().Play();
 		}
-		if (base.gameObject.transform.tag == "egg")
+		if (gameObject.transform.tag == "egg")
 		{
 			GameObject.Find("Arrow6").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			base.gameObject.GetComponent<tk2dSprite>().SortingOrder = 11;
+			gameObject.GetComponent<tk2dSprite>().SortingOrder = 11;
 			GameObject.Find("pickingsound").GetComponent<AudioSource>().Play();
 		}
-		if (base.gameObject.transform.tag == "box")
+		if (gameObject.transform.tag == "box")
 		{
 			GameObject.Find("Arrow6").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			base.gameObject.GetComponent<tk2dSprite>().SortingOrder = 13;
+			gameObject.GetComponent<tk2dSprite>().SortingOrder = 13;
 			GameObject.Find("pickingsound").GetComponent<AudioSource>().Play();
 		}
-		if (base.gameObject.transform.tag == "strawbery")
+		if (gameObject.transform.tag == "strawbery")
 		{
 			GameObject.Find("Arrow6").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			base.gameObject.GetComponent<tk2dSprite>().SortingOrder = 13;
+			gameObject.GetComponent<tk2dSprite>().SortingOrder = 13;
 			GameObject.Find("pickingsound").GetComponent<AudioSource>().Play();
 		}
 		// Listeners run after all scene-specific handling for the press.
-		if (this.ActionDownEvent != null)
+		if (ActionDownEvent != null)
 		{
-			this.ActionDownEvent();
+			ActionDownEvent();
 		}
 	}
 
 	private void OnMouseDrag()
 	{
 		// screenPoint.z is zero, so the pointer is converted at the camera's own depth.
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		Vector3 vector = Camera.main.ScreenToWorldPoint(position) + offset;
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
 		// Scenes other than 8 keep the world-space z from ScreenToWorldPoint plus offset; scene 8
 		// flattens to z zero.
 		if (Application.loadedLevel == 8)
 		{
-			base.gameObject.transform.position = new Vector2(vector.x, vector.y);
+			gameObject.transform.position = new Vector2(curPosition.x, curPosition.y);
 		}
-		else if (base.gameObject.transform.name == "tractor2")
+		else if (gameObject.transform.name == "tractor2")
 		{
-			GameObject.Find("tractor2").transform.position = new Vector2(vector.x, 0.43f);
+			GameObject.Find("tractor2").transform.position = new Vector2(curPosition.x, 0.43f);
 		}
 		else
 		{
-			base.gameObject.transform.position = vector;
+			gameObject.transform.position = curPosition;
 		}
 		if (Application.loadedLevel == 3)
 		{
@@ -276,11 +273,11 @@ public class DDrag : MonoBehaviour
 			// strict comparisons, so a point exactly on an edge does not count. On a hit the DDrag
 			// itself is destroyed, so the item stops following the pointer; Destroy takes effect
 			// at frame end, so the rest of this frame still runs.
-			if (base.gameObject.transform.name == "egg" && vector.x > GameObject.Find("item2").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("item2").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("item2").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("item2").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "egg" && curPosition.x > GameObject.Find("item2").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("item2").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("item2").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("item2").GetComponent<Renderer>().bounds.max.y)
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("egg").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("egg").GetComponent<ScaleBtnEffect12>());
-				UnityEngine.Object.Destroy(GameObject.Find("egg").GetComponent<iTween>());
+				Destroy(GameObject.Find("egg").GetComponent<DDrag>());
+				Destroy(GameObject.Find("egg").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("egg").GetComponent<iTween>());
 				// Scaling the placeholder to zero hides it while keeping the object findable by
 				// name for later GameObject.Find calls.
 				GameObject.Find("item2").transform.localScale = new Vector2(0f, 0f);
@@ -292,12 +289,12 @@ public class DDrag : MonoBehaviour
 				// placements.
 				GameObject.Find("collection").GetComponent<collection>().item1placing2();
 			}
-			if (base.gameObject.transform.name == "bowl" && vector.x > GameObject.Find("item5").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("item5").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("item5").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("item5").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "bowl" && curPosition.x > GameObject.Find("item5").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("item5").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("item5").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("item5").GetComponent<Renderer>().bounds.max.y)
 			{
                 
-                UnityEngine.Object.Destroy(GameObject.Find("bowl").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("bowl").GetComponent<ScaleBtnEffect12>());
-				UnityEngine.Object.Destroy(GameObject.Find("bowl").GetComponent<iTween>());
+                Destroy(GameObject.Find("bowl").GetComponent<DDrag>());
+				Destroy(GameObject.Find("bowl").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("bowl").GetComponent<iTween>());
 				GameObject.Find("item5").transform.localScale = new Vector2(0f, 0f);
 				GameObject.Find("bowl").transform.localScale = new Vector2(2f, 2f);
 				GameObject.Find("bowl").transform.localPosition = new Vector2(-0.09f, -1.434736f);
@@ -305,11 +302,11 @@ public class DDrag : MonoBehaviour
 				GameObject.Find("starsparticles").GetComponent<ParticleSystem>().Play();
 				GameObject.Find("collection").GetComponent<collection>().item1placing2();
 			}
-			if (base.gameObject.transform.name == "bucket" && vector.x > GameObject.Find("item4").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("item4").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("item4").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("item4").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "bucket" && curPosition.x > GameObject.Find("item4").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("item4").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("item4").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("item4").GetComponent<Renderer>().bounds.max.y)
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("bucket").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("bucket").GetComponent<ScaleBtnEffect12>());
-				UnityEngine.Object.Destroy(GameObject.Find("bucket").GetComponent<iTween>());
+				Destroy(GameObject.Find("bucket").GetComponent<DDrag>());
+				Destroy(GameObject.Find("bucket").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("bucket").GetComponent<iTween>());
 				GameObject.Find("item4").transform.localScale = new Vector2(0f, 0f);
 				GameObject.Find("bucket").transform.localScale = new Vector2(2f, 2f);
 				GameObject.Find("bucket").transform.localPosition = new Vector2(-1.345929f, -0.8540713f);
@@ -317,11 +314,11 @@ public class DDrag : MonoBehaviour
 				GameObject.Find("starsparticles").GetComponent<ParticleSystem>().Play();
 				GameObject.Find("collection").GetComponent<collection>().item1placing2();
 			}
-			if (base.gameObject.transform.name == "butter" && vector.x > GameObject.Find("item1").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("item1").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("item1").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("item1").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "butter" && curPosition.x > GameObject.Find("item1").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("item1").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("item1").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("item1").GetComponent<Renderer>().bounds.max.y)
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("butter").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("butter").GetComponent<ScaleBtnEffect12>());
-				UnityEngine.Object.Destroy(GameObject.Find("butter").GetComponent<iTween>());
+				Destroy(GameObject.Find("butter").GetComponent<DDrag>());
+				Destroy(GameObject.Find("butter").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("butter").GetComponent<iTween>());
 				GameObject.Find("item1").transform.localScale = new Vector2(0f, 0f);
 				GameObject.Find("butter").transform.localScale = new Vector2(2f, 2f);
 				GameObject.Find("butter").transform.localPosition = new Vector2(-1.727005f, -2.36372f);
@@ -329,11 +326,11 @@ public class DDrag : MonoBehaviour
 				GameObject.Find("starsparticles").GetComponent<ParticleSystem>().Play();
 				GameObject.Find("collection").GetComponent<collection>().item1placing2();
 			}
-			if (base.gameObject.transform.name == "milk" && vector.x > GameObject.Find("item3").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("item3").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("item3").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("item3").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "milk" && curPosition.x > GameObject.Find("item3").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("item3").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("item3").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("item3").GetComponent<Renderer>().bounds.max.y)
 			{
-				UnityEngine.Object.Destroy(GameObject.Find("milk").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("milk").GetComponent<ScaleBtnEffect12>());
-				UnityEngine.Object.Destroy(GameObject.Find("milk").GetComponent<iTween>());
+				Destroy(GameObject.Find("milk").GetComponent<DDrag>());
+				Destroy(GameObject.Find("milk").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("milk").GetComponent<iTween>());
 				GameObject.Find("item3").transform.localScale = new Vector2(0f, 0f);
 				GameObject.Find("milk").transform.localScale = new Vector2(1.7f, 1.7f);
 				GameObject.Find("milk").transform.localPosition = new Vector2(-3.16f, -0.95f);
@@ -346,58 +343,58 @@ public class DDrag : MonoBehaviour
 		{
 			// All scene 4 items share the single "Rect" drop zone; the item name alone decides
 			// which making_scene step runs.
-			if (base.gameObject.transform.name == "bowls" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "bowls" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 			{
 				Debug.Log("testingss");
-				UnityEngine.Object.Destroy(GameObject.Find("bowls").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("bowls").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("bowls").GetComponent<DDrag>());
+				Destroy(GameObject.Find("bowls").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("bowls").transform.localScale = new Vector2(1.6f, 1.6f);
 				GameObject.Find("bowls").transform.localPosition = new Vector2(0f, 0.7f);
 				GameObject.Find("Clicksound").GetComponent<AudioSource>().Play();
                 GameObject.Find("making_scene").GetComponent<making_scene>().item1placing2();
 			}
-			if (base.gameObject.transform.name == "butter" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "butter" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 			{
 				Debug.Log("testingss");
-				UnityEngine.Object.Destroy(GameObject.Find("butter").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("butter").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("butter").GetComponent<DDrag>());
+				Destroy(GameObject.Find("butter").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("butter").transform.localScale = new Vector2(0.8f, 0.8f);
 				GameObject.Find("butter").transform.localPosition = new Vector2(-1.31f, 0.7f);
 				GameObject.Find("Clicksound").GetComponent<AudioSource>().Play();
                 GameObject.Find("making_scene").GetComponent<making_scene>().item1placing3();
 			}
-			if (base.gameObject.transform.name == "egg" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "egg" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 			{
 				Debug.Log("testingss");
-				UnityEngine.Object.Destroy(GameObject.Find("egg").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("egg").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("egg").GetComponent<DDrag>());
+				Destroy(GameObject.Find("egg").GetComponent<ScaleBtnEffect12>());
 				// Only the egg also loses its collider, so it can no longer receive mouse events
 				// at all once placed.
-				UnityEngine.Object.Destroy(GameObject.Find("egg").GetComponent<BoxCollider2D>());
+				Destroy(GameObject.Find("egg").GetComponent<BoxCollider2D>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("egg").transform.localScale = new Vector2(0.9f, 0.9f);
 				GameObject.Find("egg").transform.localPosition = new Vector2(-1.31f, 0.7f);
 				GameObject.Find("Clicksound").GetComponent<AudioSource>().Play();
                 GameObject.Find("making_scene").GetComponent<making_scene>().item1placing4();
             }
-			if (base.gameObject.transform.name == "box" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "box" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 			{
 				Debug.Log("testingss");
-				UnityEngine.Object.Destroy(GameObject.Find("box").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("box").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("box").GetComponent<DDrag>());
+				Destroy(GameObject.Find("box").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("box").transform.localScale = new Vector2(1f, 1f);
                 GameObject.Find("box").transform.localPosition = new Vector2(0f, 0.7f);
                 GameObject.Find("Clicksound").GetComponent<AudioSource>().Play();
                 GameObject.Find("making_scene").GetComponent<making_scene>().item1placing5();
             }
-			if (base.gameObject.transform.name == "bucket" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "bucket" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 			{
 				Debug.Log("testingss");
-				UnityEngine.Object.Destroy(GameObject.Find("bucket").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("bucket").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("bucket").GetComponent<DDrag>());
+				Destroy(GameObject.Find("bucket").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
                 GameObject.Find("bucket").transform.localPosition = new Vector2(0f, 0.7f);
                 GameObject.Find("Clicksound").GetComponent<AudioSource>().Play();
@@ -406,28 +403,28 @@ public class DDrag : MonoBehaviour
 		}
 		if (Application.loadedLevel == 6)
 		{
-			if (base.gameObject.transform.name == "oil" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "oil" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 			{
 				Debug.Log("testingss");
-				UnityEngine.Object.Destroy(GameObject.Find("oil").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("oil").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("oil").GetComponent<DDrag>());
+				Destroy(GameObject.Find("oil").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("oil").transform.localPosition = new Vector2(0.68f, 0.35f);
 				GameObject.Find("Clicksound").GetComponent<AudioSource>().Play();
 				GameObject.Find("baking_scene").GetComponent<baking_scene>().item1placing();
 			}
-			if (base.gameObject.transform.name == "tool1" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "tool1" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 			{
 				Debug.Log("testingss");
-				UnityEngine.Object.Destroy(GameObject.Find("tool1").GetComponent<DDrag>());
-				UnityEngine.Object.Destroy(GameObject.Find("tool1").GetComponent<ScaleBtnEffect12>());
+				Destroy(GameObject.Find("tool1").GetComponent<DDrag>());
+				Destroy(GameObject.Find("tool1").GetComponent<ScaleBtnEffect12>());
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("tool1").transform.localPosition = new Vector2(-2.739901f, 1.599605f);
 				GameObject.Find("Clicksound").GetComponent<AudioSource>().Play();
 			}
-			if (base.gameObject.transform.name == "tool2" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "tool2" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 			{
 				GameObject.Find("Arrow8").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				// Fades the spot 0.005 alpha per drag frame while the tool is inside the zone;
@@ -458,12 +455,12 @@ public class DDrag : MonoBehaviour
 					// Finishing snaps the spot fully transparent and destroys this DDrag, ending
 					// the scrubbing step.
 					GameObject.Find("spot").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-					UnityEngine.Object.Destroy(GameObject.Find("tool2").GetComponent<DDrag>());
+					Destroy(GameObject.Find("tool2").GetComponent<DDrag>());
 					GameObject.Find("showerparticles").GetComponent<ParticleSystem>().Stop();
 					GameObject.Find("faceparticles1").GetComponent<ParticleSystem>().Stop();
 				}
 			}
-			if (base.gameObject.transform.name == "tool3" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+			if (gameObject.transform.name == "tool3" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 			{
 				GameObject.Find("Arrows").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				// Reveals cut1 by 0.009 alpha per frame until 0.9, then snaps it to fully opaque;
@@ -483,11 +480,11 @@ public class DDrag : MonoBehaviour
 						GameObject.Find("dryersound").GetComponent<AudioSource>().Stop();
 					}
 					GameObject.Find("cut1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-					UnityEngine.Object.Destroy(GameObject.Find("tool3").GetComponent<DDrag>());
+					Destroy(GameObject.Find("tool3").GetComponent<DDrag>());
 				}
 			}
 		}
-		if (Application.loadedLevel == 5 && base.gameObject.transform.name == "tool2" && vector.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && vector.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && vector.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && vector.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
+		if (Application.loadedLevel == 5 && gameObject.transform.name == "tool2" && curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.x && curPosition.y > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("Rect").GetComponent<Renderer>().bounds.max.y)
 		{
 			GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			if (!GameObject.Find("gelparticles1").GetComponent<ParticleSystem>().isPlaying)
@@ -526,55 +523,54 @@ public class DDrag : MonoBehaviour
 				GameObject.Find("cut2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 				GameObject.Find("gelparticles1").GetComponent<ParticleSystem>().Stop();
 				// Destroying the component ends dragging after the brushing is complete.
-				UnityEngine.Object.Destroy(GameObject.Find("tool2").GetComponent<DDrag>());
+				Destroy(GameObject.Find("tool2").GetComponent<DDrag>());
 			}
 		}
 		// Listeners run after the move and any drop handling for this frame.
-		if (this.ActionMoveEvent != null)
+		if (ActionMoveEvent != null)
 		{
-			this.ActionMoveEvent();
+			ActionMoveEvent();
 		}
 	}
 
 	private void OnMouseUp()
 	{
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		Vector3 vector = Camera.main.ScreenToWorldPoint(position) + offset;
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
 		// The object is put back at its pickup position before any scene branch runs; branches
 		// below that set a position (scene 8) must come after this line or the snap-back would
 		// overwrite them.
-		base.gameObject.transform.position = setPosOnUP;
+		gameObject.transform.position = setPosOnUP;
         // Scene 8 keeps the item where it was released instead of snapping back, dropping z so it
         // stays on the 2D plane.
         if (Application.loadedLevel == 8)
 		{
-			base.gameObject.transform.position = new Vector2(vector.x, vector.y);
+			gameObject.transform.position = new Vector2(curPosition.x, curPosition.y);
 		}
 		if (Application.loadedLevel == 4)
 		{
-			if (base.gameObject.transform.name == "bowls")
+			if (gameObject.transform.name == "bowls")
 			{
 				// The scale pulse removed on pickup is added back so the item invites another try;
 				// it is never added if the item was placed, because this DDrag is then gone.
 				GameObject.Find("bowls").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
-			if (base.gameObject.transform.name == "butter")
+			if (gameObject.transform.name == "butter")
 			{
 				GameObject.Find("butter").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
-			if (base.gameObject.transform.name == "egg")
+			if (gameObject.transform.name == "egg")
 			{
 				GameObject.Find("egg").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
-			if (base.gameObject.transform.name == "box")
+			if (gameObject.transform.name == "box")
 			{
 				GameObject.Find("box").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
-			if (base.gameObject.transform.name == "bucket")
+			if (gameObject.transform.name == "bucket")
 			{
 				GameObject.Find("bucket").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -582,12 +578,12 @@ public class DDrag : MonoBehaviour
 		}
 		if (Application.loadedLevel == 6)
 		{
-			if (base.gameObject.transform.name == "oil")
+			if (gameObject.transform.name == "oil")
 			{
 				GameObject.Find("oil").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
-			if (base.gameObject.transform.name == "tool3")
+			if (gameObject.transform.name == "tool3")
 			{
 				GameObject.Find("tool3").GetComponent<tk2dSpriteAnimator>().Stop();
 				GameObject.Find("scissorsound").GetComponent<AudioSource>().Stop();
@@ -596,13 +592,13 @@ public class DDrag : MonoBehaviour
 				GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
-			if (base.gameObject.transform.name == "tool4")
+			if (gameObject.transform.name == "tool4")
 			{
 				GameObject.Find("Arrows").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("tool4").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("dryparticles").GetComponent<ParticleSystem>().Stop();
 			}
-			if (base.gameObject.transform.name == "tool1")
+			if (gameObject.transform.name == "tool1")
 			{
 				GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -611,30 +607,30 @@ public class DDrag : MonoBehaviour
 		// Undoes scene 42's press handling for the same tools.
 		if (Application.loadedLevel == 42)
 		{
-			if (base.gameObject.transform.name == "tool1")
+			if (gameObject.transform.name == "tool1")
 			{
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 				GameObject.Find("indication1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("indication2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("indication").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
-			if (base.gameObject.transform.name == "tool2")
+			if (gameObject.transform.name == "tool2")
 			{
 				GameObject.Find("showerparticles").GetComponent<ParticleSystem>().Stop();
 				GameObject.Find("tool2").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("Arrow8").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("faceparticles1").GetComponent<ParticleSystem>().Stop();
 			}
-			if (base.gameObject.transform.name == "tool3")
+			if (gameObject.transform.name == "tool3")
 			{
 				GameObject.Find("tool3").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("Arrows").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
-			if (base.gameObject.transform.name == "tool4")
+			if (gameObject.transform.name == "tool4")
 			{
 				GameObject.Find("tool4").AddComponent<ScaleBtnEffect12>();
 			}
-			if (base.gameObject.transform.name == "tool5")
+			if (gameObject.transform.name == "tool5")
 			{
 				GameObject.Find("tool5").AddComponent<ScaleBtnEffect12>();
 				GameObject.Find("circle7").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -643,7 +639,7 @@ public class DDrag : MonoBehaviour
 		}
 		if (Application.loadedLevel == 5)
 		{
-			if (base.gameObject.transform.name == "stick")
+			if (gameObject.transform.name == "stick")
 			{
 				// Only looks the component up; nothing is re-added here, unlike the scene 4 and 6
 				// releases.
@@ -651,16 +647,16 @@ public class DDrag : MonoBehaviour
 				GameObject.Find("Arrows").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 				GameObject.Find("Arrows1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
-			if (base.gameObject.transform.name == "tool2")
+			if (gameObject.transform.name == "tool2")
 			{
 				GameObject.Find("tool2").GetComponent<ScaleBtnEffect12>();
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
 		}
 		// Listeners run last, after the snap-back and release effects.
-		if (this.ActionUpEvent != null)
+		if (ActionUpEvent != null)
 		{
-			this.ActionUpEvent();
+			ActionUpEvent();
 		}
 	}
 
