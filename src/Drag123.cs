@@ -8,7 +8,7 @@ using UnityEngine;
 [RequireComponent(typeof(BoxCollider2D))]
 public class Drag123 : MonoBehaviour {
 
-	public static UnityEngine.Vector2 setPosOnUP;
+	public static Vector2 setPosOnUP;
 
 	Vector3 screenPoint;
 	Vector3 offset;
@@ -36,9 +36,6 @@ public class Drag123 : MonoBehaviour {
 		// The offset keeps the grab point fixed, so the item does not jump to centre itself under
 		// the pointer. The world point is read at the depth held in screenPoint.z.
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-
-		//all setup pos to get
-		Vector3 vector3 = Camera.main.ScreenToWorldPoint (new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
 
 		// Saved in a static field, so every Drag123 in the scene shares one value; the last item
 		// pressed overwrites it, and OnMouseUp puts this item back wherever that press left it.
@@ -246,15 +243,15 @@ public class Drag123 : MonoBehaviour {
 	void OnMouseDrag() {
 
 		//check pan pos 
-		Vector3 vector3 = Camera.main.ScreenToWorldPoint (new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint (new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
 		if (this.gameObject.transform.name == "pan") {
 			// The pointer position plus offset must lie strictly inside Rect1's renderer bounds;
 			// touching an edge does not count. Rect1, pan, Arrow and fixSound must all exist in
 			// the scene, or GameObject.Find returns null and the next call throws.
-			if (vector3.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x ) {
-				if (vector3.x < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x ) {
-					if (vector3.y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y ) {
-						if (vector3.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y ) {
+			if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x ) {
+				if (curPosition.x < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x ) {
+					if (curPosition.y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y ) {
+						if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y ) {
 
 							iTween.Stop (GameObject.Find ("pan"));
 							Destroy (GameObject.Find ("pan").GetComponent<Drag123> ());
@@ -275,10 +272,10 @@ public class Drag123 : MonoBehaviour {
 			}
 
 
-			if (vector3.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x ) {
-				if (vector3.x < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x ) {
-					if (vector3.y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y ) {
-						if (vector3.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y ) {
+			if (curPosition.x > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.x ) {
+				if (curPosition.x < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.x ) {
+					if (curPosition.y > GameObject.Find("Rect1").GetComponent<Renderer>().bounds.min.y ) {
+						if (curPosition.y < GameObject.Find("Rect1").GetComponent<Renderer>().bounds.max.y ) {
 
 							iTween.Stop (GameObject.Find ("pan"));
 							Destroy (GameObject.Find ("pan").GetComponent<Drag123> ());
@@ -300,7 +297,6 @@ public class Drag123 : MonoBehaviour {
 
 		}
 
-		Vector3 vector5 = Camera.main.ScreenToWorldPoint (new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
 		if (Application.loadedLevel == 3) {
 			if (this.gameObject.transform.name == "Smallcircle1" ) {
 				// Scale is set back to 1 on every drag frame, which undoes the shrink to zero
@@ -308,10 +304,10 @@ public class Drag123 : MonoBehaviour {
 				GameObject.Find ("Smallcircle1").transform.localScale = new Vector3 (1, 1, 1);
 				// The drop area is the whole BG renderer, so almost any drag inside the background
 				// stops the tween and removes the Drag component from Smallcircle1.
-				if (vector5.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x ) {
-					if (vector5.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x ) {
-						if (vector5.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y ) {
-							if (vector5.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y ) {
+				if (curPosition.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x ) {
+					if (curPosition.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x ) {
+						if (curPosition.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y ) {
+							if (curPosition.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y ) {
 								
 								iTween.Stop (GameObject.Find ("Smallcircle1"));
 								Destroy (GameObject.Find ("Smallcircle1").GetComponent<Drag123> ());
@@ -323,10 +319,10 @@ public class Drag123 : MonoBehaviour {
 			if (this.gameObject.transform.name == "Smallcircle2" ) {
 				GameObject.Find ("Smallcircle2").transform.localScale = new Vector3 (1, 1, 1);
 
-				if (vector5.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x ) {
-					if (vector5.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x ) {
-						if (vector5.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y ) {
-							if (vector5.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y ) {									
+				if (curPosition.x > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.x ) {
+					if (curPosition.x < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.x ) {
+						if (curPosition.y > GameObject.Find("BG").GetComponent<Renderer>().bounds.min.y ) {
+							if (curPosition.y < GameObject.Find("BG").GetComponent<Renderer>().bounds.max.y ) {									
 								iTween.Stop (GameObject.Find ("Smallcircle2"));
 								Destroy (GameObject.Find ("Smallcircle2").GetComponent<Drag123> ());
 							} 
@@ -349,7 +345,6 @@ public class Drag123 : MonoBehaviour {
 
 
 		//set all the pos back;
-		Vector3 vector3 = Camera.main.ScreenToWorldPoint (new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;;
 		// The item always returns to the position saved in OnMouseDown, so a drag never moves it
 		// for good; only the sorting orders and the effects below change on release.
 		gameObject.transform.position = setPosOnUP;
