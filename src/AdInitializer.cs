@@ -18,7 +18,7 @@ public class AdInitializer : MonoBehaviour
     private string UNITY_ADS = "YOUR_UNITY_ADS_GAME_ID";
     private string UNITY_PROJECT_ID = "YOUR_UNITY_PROJECT_ID";
     private string adUnitId = "YOUR_ADMOB_BANNER_UNIT_ID";
-    private string adUnitIdIntestetial = "YOUR_ADMOB_INTERSTITIAL_UNIT_ID";
+    private string adUnitIdInterstitial = "YOUR_ADMOB_INTERSTITIAL_UNIT_ID";
     public static string MORE_APPS_URL_MASH = "https://play.google.com/store/apps/developer?id=Sample+Studio";
     public static string MORE_APPS_URL_ZENSALIO = "https://play.google.com/store/apps/developer?id=Sample+Studio";
     public static string MORE_APPS_URL_VESPER = "https://play.google.com/store/apps/developer?id=Sample+Studio";
@@ -33,7 +33,7 @@ public class AdInitializer : MonoBehaviour
     public void CreateAndLoadInterstitial()
     {
 
-        string AId = adUnitIdIntestetial;
+        string AId = adUnitIdInterstitial;
 
         // Use the interstitial id fetched by PostURL once its request has succeeded. Until then,
         // use the id read in InitializeIds.
@@ -43,7 +43,7 @@ public class AdInitializer : MonoBehaviour
         }
         else
         {
-            AId = adUnitIdIntestetial;
+            AId = adUnitIdInterstitial;
         }
 
        
@@ -117,18 +117,18 @@ public class AdInitializer : MonoBehaviour
         
         // These ids must be set before Start builds the banner from adUnitId.
         adUnitId = MASHSettings.getAD_UNIT_ID_ANDROID();
-        adUnitIdIntestetial = MASHSettings.getAD_UNIT_ID_INTERSTETIAL_ANDROID();
+        adUnitIdInterstitial = MASHSettings.getAD_UNIT_ID_INTERSTETIAL_ANDROID();
         ApplicationUploadBrand = MASHSettings.getAPPLICATION_UPLOAD_BRAND_ANDROID();
 
     }
 
-    public static AdInitializer intance;
+    public static AdInitializer instance;
     // Use this for initialization    
     void Start()
     {
-        // Set before the one-time guard, so ShowAdmobIntestetial always uses the latest instance,
+        // Set before the one-time guard, so ShowAdmobInterstitial always uses the latest instance,
         // even after a scene reload.
-        intance = this;
+        instance = this;
         InitializeIds();
 
         // initialized is static, so the banner is created once per app run even when this
@@ -227,10 +227,10 @@ public class AdInitializer : MonoBehaviour
     }
 
     // Admob
-    public static void ShowAdmobIntestetial()
+    public static void ShowAdmobInterstitial()
     {
-        // A Start must already have run, or intance is null.
-        intance.CreateAndLoadInterstitial();
+        // A Start must already have run, or instance is null.
+        instance.CreateAndLoadInterstitial();
     }
    
 
@@ -246,7 +246,7 @@ public class AdInitializer : MonoBehaviour
         if (i == 0)
         {
             PlayerPrefs.SetInt("AdsGameStartEvenOdd", 1);
-            ShowAdmobIntestetial();
+            ShowAdmobInterstitial();
         }
         else
         {
@@ -262,7 +262,7 @@ public class AdInitializer : MonoBehaviour
         if (i == 0)
         {
             PlayerPrefs.SetInt("AdsGamePauseEvenOdd", 1);
-            ShowAdmobIntestetial();
+            ShowAdmobInterstitial();
         }
         else
         {
@@ -278,7 +278,7 @@ public class AdInitializer : MonoBehaviour
         if (i == 0)
         {
             PlayerPrefs.SetInt("AdsGameCompleteEvenOdd", 1);
-            ShowAdmobIntestetial();
+            ShowAdmobInterstitial();
         }
         else
         {
@@ -295,7 +295,7 @@ public class AdInitializer : MonoBehaviour
         if (i == 0)
         {
             PlayerPrefs.SetInt("AdsGameFailEvenOdd", 1);
-            ShowAdmobIntestetial();
+            ShowAdmobInterstitial();
         }
         else
         {
@@ -351,7 +351,7 @@ public class AdInitializer : MonoBehaviour
         HideBannerView();
     }
 
-    public static void ShowRandomIntertetial()
+    public static void ShowRandomInterstitial()
     {
         try
         {
@@ -361,7 +361,7 @@ public class AdInitializer : MonoBehaviour
             int d = UnityEngine.Random.Range(0, 10);
             if (d < 5)
             {
-                ShowAdmobIntestetial();
+                ShowAdmobInterstitial();
             }
             else
             {

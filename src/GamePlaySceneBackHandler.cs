@@ -24,7 +24,7 @@ public class GamePlaySceneBackHandler : MonoBehaviour
             // The scene load finishes after this frame, so the ad request below still runs from
             // this scene.
             Application.LoadLevel(SelectionSceneName);
-            AdInitializer.ShowRandomIntertetial();
+            AdInitializer.ShowRandomInterstitial();
             
             Debug.Log("GamePlay Back 2");
         }

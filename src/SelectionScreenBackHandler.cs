@@ -26,7 +26,7 @@ public class SelectionScreenBackHandler : MonoBehaviour
             // Same order as the gameplay back handler: request the scene load first, then a random
             // interstitial.
             Application.LoadLevel(MainMenuSceneName);
-            AdInitializer.ShowRandomIntertetial();
+            AdInitializer.ShowRandomInterstitial();
             Debug.Log("selectionscene Back 2");
         }
     }

@@ -105,7 +105,7 @@ public class Selectionscene : MonoBehaviour {
 	/// </summary>
 	void b1action()
 	{
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
 		GameManager.Instance.i_selectedChar = 1;
 		// The 1.2s delay gives the interstitial time to show before the scene changes.
 		Invoke("nextlevel",1.2f);
@@ -114,7 +114,7 @@ public class Selectionscene : MonoBehaviour {
 	}
 	void b2action()
 	{
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
 		GameManager.Instance.i_selectedChar = 2;
 		Invoke("nextlevel",1.2f);
 	
@@ -122,7 +122,7 @@ public class Selectionscene : MonoBehaviour {
 	}
 	void b3action()
 	{
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
 		GameManager.Instance.i_selectedChar = 3;
 		Invoke("nextlevel",1.2f);
 		

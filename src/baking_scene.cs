@@ -104,7 +104,7 @@ public class baking_scene : MonoBehaviour
         void nextbtnaction()
         {
                   // The interstitial is requested before the load, and the load follows at once.
-                  AdInitializer.ShowAdmobIntestetial();
+                  AdInitializer.ShowAdmobInterstitial();
                   // Loads by build index, so reordering the build scene list changes where this
                   // goes.
                   Application.LoadLevel(7);

@@ -122,7 +122,7 @@ public class burgerscene : MonoBehaviour {
 
 	void nextbtnaction()
 	{
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
 		Application.LoadLevel(6);
 	}
 }

@@ -32,7 +32,7 @@ public class collection : MonoBehaviour {
     void nextbtnaction()
     {
         // The ad is requested before the level load.
-        AdInitializer.ShowAdmobIntestetial();
+        AdInitializer.ShowAdmobInterstitial();
         Application.LoadLevel(4);
     }
     void backbtn1()

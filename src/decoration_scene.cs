@@ -15,7 +15,7 @@ public class decoration_scene : MonoBehaviour {
 
 	void nextbtnaction()
 	{
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
 		Application.LoadLevel(9);
 	}
 	// Update is called once per frame

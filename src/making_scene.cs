@@ -343,7 +343,7 @@ public class making_scene : MonoBehaviour {
 	void nextbtnaction()
 	{
 		// The interstitial is asked for before the load, so the ad call comes first.
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
             Application.LoadLevel(5); 
         
 	}

@@ -278,7 +278,7 @@ public class placing_scene : MonoBehaviour {
 	{
 		// The interstitial is requested before the scene switch. Scene 8 loads without waiting for
 		// the ad to close.
-		AdInitializer.ShowAdmobIntestetial ();
+		AdInitializer.ShowAdmobInterstitial ();
 		Application.LoadLevel(8);
 	}
 

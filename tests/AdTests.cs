@@ -92,7 +92,7 @@ public class AdTests
 			Assert.EndsWith("app=" + Application.productName, request);
 		}
 		Ads();
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
 		Assert.Equal(new[] { "ca-app-served" }, InterstitialAd.shown);
 	}
 
@@ -110,7 +110,7 @@ public class AdTests
 		Assert.Equal("MainMenuScene", Application.loadedLevelName);
 		Assert.Null(PostURL.DynamicInterstitialId);
 		Ads();
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
 		Assert.Equal(new[] { MASHSettings.getAD_UNIT_ID_INTERSTETIAL_ANDROID() }, InterstitialAd.shown);
 	}
 
@@ -136,14 +136,14 @@ public class AdTests
 		Play.NewRun();
 		Ads();
 		InterstitialAd.failNextLoad = true;
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
 		Assert.Empty(InterstitialAd.shown);
 		Assert.Equal(1, Chartboost.interstitialsShown);
 		Assert.True(Chartboost.hasInterstitial(CBLocation.Default));
 
 		Chartboost.cachedInterstitials.Clear();
 		InterstitialAd.failNextLoad = true;
-		AdInitializer.ShowAdmobIntestetial();
+		AdInitializer.ShowAdmobInterstitial();
 		Assert.Equal(1, Chartboost.interstitialsShown);
 		Assert.True(Chartboost.hasInterstitial(CBLocation.Default));
 	}
@@ -176,7 +176,7 @@ public class AdTests
 	{
 		Play.NewRun();
 		Ads();
-		AdInitializer.ShowRandomIntertetial();
+		AdInitializer.ShowRandomInterstitial();
 		Assert.Equal(1, InterstitialAd.shown.Count + Chartboost.interstitialsShown);
 		AdInitializer.ShowCBMoreApps();
 		Assert.Equal(1, Chartboost.moreAppsShown);
