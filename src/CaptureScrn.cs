@@ -7,7 +7,7 @@ public class CaptureScrn : MonoBehaviour {
 
 
 	private static CaptureScrn instance;
-	private	GameObject BtnHome;
+	private	GameObject buttons;
 
 	
 	public static CaptureScrn Instance
@@ -24,7 +24,7 @@ public class CaptureScrn : MonoBehaviour {
 		// Use this for initialization
 	void Awake () {
 				// Looked up by name once, so a "buttons" object must exist when this is made.
-				BtnHome = GameObject.Find ("buttons");
+				buttons = GameObject.Find ("buttons");
 		
 
 		}
@@ -42,12 +42,12 @@ public class CaptureScrn : MonoBehaviour {
 	}
 		
 	public void disableButtons(){
-		BtnHome.SetActive (false);
+		buttons.SetActive (false);
 			
 	}
 	public void enableButtons(){
 		Debug.Log ("btn visible");
-		BtnHome.SetActive (true);
+		buttons.SetActive (true);
 
 
 		}

@@ -15,7 +15,7 @@ public class MainMenuButtons : MonoBehaviour {
         }
         CloseRateUs();
 
-        bool ShowRatusDialogue = false;
+        bool showRateUsDialogue = false;
         
         // The counter is static and counts menu visits in this run only. The prompt shows at count
         // 1 (the second visit) and at 3, 6, 9 and so on, never on the first visit.
@@ -23,15 +23,15 @@ public class MainMenuButtons : MonoBehaviour {
         {
             if (MASHApplication.MainMenuDisplayCount == 1)
             {
-                ShowRatusDialogue = true;
+                showRateUsDialogue = true;
             }
             else if ((MASHApplication.MainMenuDisplayCount % 3) == 0)
             {
-                ShowRatusDialogue = true;
+                showRateUsDialogue = true;
             }
         }
 
-        if (ShowRatusDialogue)
+        if (showRateUsDialogue)
         {
             if (RateusDialogue != null)
                 RateusDialogue.SetActive(true);
