@@ -7,7 +7,7 @@ public class ButtonEffect123 : MonoBehaviour {
 	 
 	// Use this for initialization
 	void Start () {
-		transform.transform.Rotate(new Vector3(0f,0f,5f)); 
+		transform.Rotate(new Vector3(0f,0f,5f)); 
 		iTween.RotateTo(gameObject, iTween.Hash("z",-1f,
 		                                        "loopType",iTween.LoopType.pingPong,"speed",20.0f,
 		                                        "easeType", iTween.EaseType.linear));

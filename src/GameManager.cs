@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// A plain C# singleton, not a MonoBehaviour, so it lives for the whole process and survives scene
 /// loads but is never saved to disk.
 /// </summary>
-public class GameManager : object
+public class GameManager
 {
 	private static GameManager instance;
 	
