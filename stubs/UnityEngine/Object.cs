@@ -30,7 +30,7 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject copy = Engine.Clone(((GameObject)original), null);
+			GameObject copy = Engine.Clone((GameObject)original, null);
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			return copy;
